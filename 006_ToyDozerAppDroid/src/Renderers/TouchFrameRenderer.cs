@@ -1,0 +1,58 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using ToyDozerApp.Controls;
+using System;
+using Android.Views;
+using Xamarin.Forms.PlatformConfiguration;
+using ToyDozerApp.Utils;
+using Plugin.Permissions;
+using Plugin.CurrentActivity;
+
+
+namespace ToyDozerApp.Droid.Renderers
+{
+    public class TouchFrameRenderer : FrameRenderer
+    {
+        private TouchFrame _frame;
+        protected override void OnElementChanged(ElementChangedEventArgs<Frame> e)
+        {
+            base.OnElementChanged(e);
+            // Cast throws if this renderer is attached to a Frame that is not a TouchFrame.
+            _frame = (TouchFrame)Element;
+            // Unsubscribe before subscribing so a reused renderer does not fire the handler twice.
+            if (e.OldElement != null)
+            {
+                Touch -= Control_Touched;
+            }
+            if (e.NewElement != null)
+            {
+                Touch += Control_Touched;
+            }
+        }
+        private void Control_Touched(object sender, TouchEventArgs e)
+        {
+
+            // Coordinates come from the pointer at ActionIndex, the one that caused this event.
+            MotionEvent.PointerCoords coords = new MotionEvent.PointerCoords();
+            e.Event.GetPointerCoords(e.Event.ActionIndex, coords);
+            
+            if (_frame != null)
+            {
+                // Action is compared unmasked, so secondary-finger PointerDown/PointerUp events
+                // match none of these branches.
+                if (e.Event.Action == MotionEventActions.Down)
+                {
+                    _frame.OnPressed(new ToyDozerApp.Controls.TouchEventArgs(coords.X, coords.Y));
+                }
+                else if (e.Event.Action == MotionEventActions.Up)
+                {
+                    _frame.OnReleased(new ToyDozerApp.Controls.TouchEventArgs(coords.X, coords.Y));
+                }
+                else if (e.Event.Action == MotionEventActions.Move)
+                {
+                    _frame.OnMove(new ToyDozerApp.Controls.TouchEventArgs(coords.X, coords.Y));
+                }
+            }
+        }
+    }
+}
