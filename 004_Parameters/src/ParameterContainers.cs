@@ -43,8 +43,8 @@ namespace Parameters
 		public static IControl GetControlContainers(IFormsDevice device)
 		{
 			return new ControlParameterContainer(device,
-				new NumericParameter(new NumericParameterDescriptor(ParameterType.Byte, (uint)ParameterId.CpCommand, "Command")),
-				new NumericParameter(new NumericParameterDescriptor(ParameterType.SlotArraByteLenght8, (uint)ParameterId.CpControlWord, "ControlWord", scale: 8)));
+				new NumericParameter(new NumericParameterDescriptor(ParameterType.Unsigned8Bit, (uint)ParameterId.CpCommand, "Command", false, 1)),
+				new NumericParameter(new NumericParameterDescriptor(ParameterType.Unsigned64Bit, (uint)ParameterId.CpControlWord, "ControlWord", false, 8)));
 		}
 
 		public static IFeedback GetFeedbackContainers(IFormsDevice device)

@@ -26,6 +26,12 @@ namespace Portable.SolreRex.Common
         public const byte MasterNodeAddress = 0x00;
 
         /// <summary>
+        /// Sent as the poll byte of a device info request: non-zero, so the slaves on the bus
+        /// answer too
+        /// </summary>
+        public const byte SharedSlaveAddress = 0xFF;
+
+        /// <summary>
         /// Application sector 1
         /// </summary>
         public const byte ApplicationSector1 = 0x04;

@@ -139,7 +139,7 @@ namespace Portable.Common.Communication
         public void ReceivePacket(ReceivedPacket receivedPacket)
         {
             var e = new PacketReceivedEventArgs(receivedPacket);
-            if (receivedPacket.Packet.SourceAddress == Address && receivedPacket.Packet.Type == PacketType.DeviceInfoResponse)
+            if (receivedPacket.Packet.SourceAddress == Address && receivedPacket.Packet.Type == PacketType.Status)
             {
                 _logger.DebugFormat("Slave {0} processing DeviceInfoResponse", Address);
                 ControllerInformation.SerialNumber = DeviceInfoUnpacker.GetSerialNumber(receivedPacket.Packet);

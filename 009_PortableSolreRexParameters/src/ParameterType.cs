@@ -22,6 +22,7 @@ namespace Portable.SolreRex.Parameters {
         SignedFixed64Bit = 15,
         String = 16,
         Boolean = 17,
-        Enumeration = 18
+        Enumeration = 18,
+        ControlFeedback = 19
     }
 }

@@ -538,7 +538,7 @@ namespace Portable.Common.Communication.Bluetooth
             // Any complete packet releases the transmit side to dequeue the next queued packet.
             _PacketTxRxInProgress = false;
 
-            if (packet.Packet.Type == PacketType.CMD_RESPONSE_DEVICE_INFO)
+            if (packet.Packet.Type == PacketType.Status)
             {
                 log.InfoFormat("Device info packet received {0}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
                 ControllerInformation.SlaveAddress = Address;

@@ -147,7 +147,7 @@ namespace Portable.Common.Communication.Wifi
             var completePortion = data.GetCompletePortion();
 
             var count = _socket.Send(completePortion.Array, completePortion.Count);
-            if (data.Type == (PacketType)DevicePacketType.DEVICE_INFO_REQUEST)
+            if (data.Type == PacketType.DeviceInformation)
             {
                 _logger.Trace("DeviceInfoRequest Packet Send!");
             }
@@ -236,7 +236,7 @@ namespace Portable.Common.Communication.Wifi
                 PacketReceived(this, new PacketReceivedEventArgs(packet));
             }
 
-            if (packet.Packet.SourceAddress == Address && packet.Packet.Type == (PacketType)DevicePacketType.DEVICE_INFO)
+            if (packet.Packet.SourceAddress == Address && packet.Packet.Type == PacketType.Status)
             {
                 ControllerInformation.SlaveAddress = Address;
                 ControllerInformation.SerialNumber = DeviceInfoUnpacker.GetSerialNumber(packet.Packet);

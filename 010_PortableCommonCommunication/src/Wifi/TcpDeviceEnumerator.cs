@@ -197,7 +197,7 @@ namespace Portable.Common.Communication.Wifi
         private static Packet GetDeviceInfoRequestPacket()
         {
             // send request device info packet
-            Packet requestDeviceInfoPacket = new Packet((PacketType)DevicePacketType.DEVICE_INFO_REQUEST);
+            Packet requestDeviceInfoPacket = new Packet(PacketType.DeviceInformation);
             requestDeviceInfoPacket.InitializeHeader();
             requestDeviceInfoPacket.Append((byte)DeviceConstants.SharedSlaveAddress);
             requestDeviceInfoPacket.UpdateLength();
