@@ -27,6 +27,16 @@ namespace Plugin.BLE.Abstractions.EventArgs
 
         public ICharacteristic Characteristic { get; private set; }
     }
+
+    public class DeviceEventArgs : System.EventArgs
+    {
+        public DeviceEventArgs(IDevice device)
+        {
+            Device = device;
+        }
+
+        public IDevice Device { get; private set; }
+    }
 }
 
 namespace Plugin.BLE.Abstractions.Contracts
@@ -48,16 +58,30 @@ namespace Plugin.BLE.Abstractions.Contracts
     {
         Guid Id { get; }
         IDevice Device { get; }
+        Task<ICharacteristic> GetCharacteristicAsync(Guid id);
     }
 
     public interface IDevice
     {
         Guid Id { get; }
         string Name { get; }
+        int Rssi { get; }
         DeviceState State { get; }
+        Task<IService> GetServiceAsync(Guid id);
+        Task<bool> UpdateRssiAsync();
     }
 
     public interface IAdapter
     {
+        /// <summary>How long a scan lasts, in milliseconds.</summary>
+        int ScanTimeout { get; set; }
+        event EventHandler<DeviceEventArgs> DeviceDiscovered;
+        event EventHandler<DeviceEventArgs> DeviceConnectionLost;
+        /// <summary>Completes when the scan has ended.</summary>
+        Task StartScanningForDevicesAsync();
+        Task StopScanningForDevicesAsync();
+        Task ConnectToDeviceAsync(IDevice device);
+        Task DisconnectDeviceAsync(IDevice device);
+        Task<IDevice> ConnectToKnownDeviceAsync(Guid deviceGuid);
     }
 }

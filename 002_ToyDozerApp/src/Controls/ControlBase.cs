@@ -44,7 +44,7 @@ namespace ToyDozerApp.Controls
 			Padding = 0;
 			BackgroundColor = Color.Transparent;
 			ControlGrid.RowDefinitions = new RowDefinitionCollection() { new RowDefinition() { Height = new GridLength(1, GridUnitType.Star) } };
-			ControlGrid.Children.Add(ControlContentGrid, row: 0, column: 0);
+			ControlGrid.Children.Add(ControlContentGrid, left: 0, top: 0);
 		}
 
 		string _controlTitle;

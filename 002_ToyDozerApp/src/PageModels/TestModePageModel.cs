@@ -3,7 +3,6 @@ using FreshMvvm;
 using ToyDozerApp.Logics;
 using Xamarin.Forms;
 using Parameters;
-using Parameters.Keys;
 using Portable.Common.Communication.Bluetooth;
 using Acr.UserDialogs;
 

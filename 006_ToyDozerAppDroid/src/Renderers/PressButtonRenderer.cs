@@ -4,6 +4,8 @@ using Android.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 
+[assembly: ExportRenderer(typeof(PressButton), typeof(ToyDozerApp.Droid.Renderers.PressButtonRenderer))]
+
 namespace ToyDozerApp.Droid.Renderers
 {
     public class PressButtonRenderer : ButtonRenderer

@@ -4,10 +4,10 @@ using ToyDozerApp.Controls;
 using System;
 using Android.Views;
 using Xamarin.Forms.PlatformConfiguration;
-using ToyDozerApp.Utils;
-using Plugin.Permissions;
 using Plugin.CurrentActivity;
 
+
+[assembly: ExportRenderer(typeof(TouchFrame), typeof(ToyDozerApp.Droid.Renderers.TouchFrameRenderer))]
 
 namespace ToyDozerApp.Droid.Renderers
 {

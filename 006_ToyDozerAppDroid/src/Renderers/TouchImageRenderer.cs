@@ -4,6 +4,8 @@ using ToyDozerApp.Controls;
 using System;
 using Android.Views;
 
+[assembly: ExportRenderer(typeof(TouchImage), typeof(ToyDozerApp.Droid.Renderers.TouchImageRenderer))]
+
 namespace ToyDozerApp.Droid.Renderers
 {
     public class TouchImageRenderer : ImageRenderer

@@ -1,0 +1,51 @@
+// Stand-in for the dozer's Bluetooth LE module (part of the simulated dozer): a peripheral with
+// the MLDP service and data characteristic. It takes writes of up to 20 bytes, skips the raw lock
+// sequence, feeds whole packets to the dozer and notifies its replies in chunks of up to 20 bytes.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Plugin.BLE;
+
+namespace SimulatedDozer
+{
+    public class BluetoothTransport
+    {
+        public const int MaxChunk = 20;
+        public static readonly Guid MldpService = Guid.Parse("00035b03-58e6-07dd-021a-08123a000300");
+        public static readonly Guid MldpData = Guid.Parse("00035b03-58e6-07dd-021a-08123a000301");
+        private static readonly byte[] LockSequence = { 0x00, 0x00, 0x00, 0x00, 0xFF, 0xFF, 0xFF, 0xFF };
+
+        private readonly SimulatedDozer _dozer;
+
+        public BluetoothTransport(SimulatedDozer dozer, Guid id)
+        {
+            _dozer = dozer;
+            Peripheral = new Peripheral(id, dozer.Name, -60, new Dictionary<Guid, Guid[]> { { MldpService, new[] { MldpData } } });
+            Peripheral.Written = OnWritten;
+        }
+
+        public Peripheral Peripheral { get; private set; }
+
+        /// <summary>Switches the dozer and its radio off or on together.</summary>
+        public bool PoweredOn
+        {
+            get { return _dozer.PoweredOn; }
+            set { _dozer.PoweredOn = value; Peripheral.PoweredOn = value; }
+        }
+
+        private void OnWritten(Guid characteristic, byte[] data)
+        {
+            if (characteristic != MldpData || data.Length > MaxChunk || data.SequenceEqual(LockSequence))
+            {
+                return;
+            }
+            foreach (var reply in _dozer.Feed(data))
+            {
+                for (var offset = 0; offset < reply.Length; offset += MaxChunk)
+                {
+                    Peripheral.Notify(MldpData, reply.Skip(offset).Take(MaxChunk).ToArray());
+                }
+            }
+        }
+    }
+}
