@@ -276,20 +276,19 @@ namespace Portable.Common.Communication.Bluetooth
             BluetoothDisconnected?.Invoke(this, EventArgs.Empty);
         }
 
-        private void OnConnectionLost()
+        /// <summary>
+        /// Closes FalconDevice and the device before telling anyone, so a reconnect starts clean.
+        /// </summary>
+        private async void OnConnectionLost()
         {
             if (!IsConnected)
             {
                 return;
             }
-            var device = Device;
+            await _falconDevice.CloseAsync();
+            await Adapter.DisconnectDeviceAsync(Device);
             Closed("Connection lost");
             BluetoothConnectionLost?.Invoke(this, EventArgs.Empty);
-            Task.Run(async () =>
-            {
-                await _falconDevice.CloseAsync();
-                await Adapter.DisconnectDeviceAsync(device);
-            });
         }
 
         private void Closed(string status)

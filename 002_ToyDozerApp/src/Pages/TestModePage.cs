@@ -18,7 +18,7 @@ namespace ToyDozerApp.Pages
             var bluetooth = new TouchImage { AutomationId = "Bluetooth", Source = "Bluetooth.png" };
             bluetooth.SetBinding(TouchImage.CommandProperty, "BluetoothPressedCommand");
 
-            var joystick = new TouchFrame { AutomationId = "Joystick", WidthRequest = 200, HeightRequest = 200, HorizontalOptions = LayoutOptions.Center };
+            var joystick = new TouchFrame { AutomationId = "Joystick", WidthRequest = 200, HeightRequest = 200, Padding = 0, HorizontalOptions = LayoutOptions.Center };
             joystick.SetBinding(TouchFrame.XChangedCommandProperty, "OnJoystickXChanged");
             joystick.SetBinding(TouchFrame.YChangedCommandProperty, "OnJoystickYChanged");
 
