@@ -18,7 +18,7 @@ namespace ToyDozerHost
 {
     public class Phone
     {
-        public const string Help = "show | tap ID | press ID | release ID | drag ID X Y | pick TEXT | battery BITS|low|dead|clear | dozer off|on | quit";
+        public const string Help = "show | tap ID | press ID | release ID | drag ID X Y | pick TEXT | battery BITS|low|dead|clear | dozer [off|on] | quit";
 
         private readonly Dictionary<VisualElement, Point> _touches = new Dictionary<VisualElement, Point>();
 
@@ -84,12 +84,25 @@ namespace ToyDozerHost
                 case "battery":
                     Dozer.BatteryStatus = rest == "low" ? (byte)2 : rest == "dead" ? (byte)1 : rest == "clear" ? (byte)0 : byte.Parse(rest);
                     return "dozer battery status " + Dozer.BatteryStatus;
+                case "dozer" when rest == "":
+                    return DozerState();
                 case "dozer":
                     Radio.PoweredOn = rest == "on";
                     return "dozer " + (Radio.PoweredOn ? "on" : "off");
                 default:
                     return Help;
             }
+        }
+
+        /// <summary>What the dozer holds: power, battery bits and the values last set.</summary>
+        private string DozerState()
+        {
+            Func<ushort, string> hex = id => Dozer.GetValue(id) == null ? "-" : BitConverter.ToString(Dozer.GetValue(id));
+            Func<ushort, string> text = id => Dozer.GetValue(id) == null ? "-" : System.Text.Encoding.UTF8.GetString(Dozer.GetValue(id));
+            return "dozer " + (Radio.PoweredOn ? "on" : "off") + ", battery status " + Dozer.BatteryStatus
+                + ", name (2001) " + text(SimulatedDozer.SimulatedDozer.NameId) + ", phone name (2002) " + text(SimulatedDozer.SimulatedDozer.PhoneNameId)
+                + ", command (1108) " + hex(SimulatedDozer.SimulatedDozer.CommandId) + ", control word (1109) " + hex(SimulatedDozer.SimulatedDozer.ControlWordId)
+                + ", device id " + hex(SimulatedDozer.SimulatedDozer.DeviceIdId);
         }
 
         private Page CurrentPage
