@@ -140,10 +140,16 @@ namespace Portable.Common.Communication.Bluetooth
 
             DeviceList.Clear();
             IsSearching = true;
-            ConnectionStatus = "Searching";
+            if (!IsConnected)
+            {
+                ConnectionStatus = "Searching";
+            }
             await Adapter.StartScanningForDevicesAsync();
             IsSearching = false;
-            ConnectionStatus = IsConnected ? ConnectedStatus() : "Found " + DeviceList.Count + " device(s)";
+            if (!IsConnecting && !IsConnected)
+            {
+                ConnectionStatus = "Found " + DeviceList.Count + " device(s)";
+            }
             ScanningCompleted?.Invoke(this, DeviceList.Count > 0);
         }
 

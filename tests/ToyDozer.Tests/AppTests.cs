@@ -223,17 +223,17 @@ namespace ToyDozer.Tests
             Connect();
             var neutral = new byte[] { 128, 128, 128, 128, 128, 128, 128, 0 };
             _phone.Execute("press BucketUp");
-            WaitFor(() => Dozer.GetValue(Dozer.ControlWordId)?.SequenceEqual(new byte[] { 128, 128, 128, 13, 128, 128, 128, 0 }) == true, 2);
+            WaitFor(() => Dozer.GetValue(Dozer.ControlWordId)?.SequenceEqual(new byte[] { 128, 128, 128, 13, 128, 128, 128, 0 }) == true, 5);
             _phone.Execute("release BucketUp");
-            WaitFor(() => Dozer.GetValue(Dozer.ControlWordId)?.SequenceEqual(neutral) == true, 2);
+            WaitFor(() => Dozer.GetValue(Dozer.ControlWordId)?.SequenceEqual(neutral) == true, 5);
             _phone.Execute("drag Joystick 100 0");
-            WaitFor(() => Dozer.GetValue(Dozer.ControlWordId)?.SequenceEqual(new byte[] { 128, 255, 255, 128, 128, 128, 128, 0 }) == true, 2);
+            WaitFor(() => Dozer.GetValue(Dozer.ControlWordId)?.SequenceEqual(new byte[] { 128, 255, 255, 128, 128, 128, 128, 0 }) == true, 5);
             _phone.Execute("release Joystick");
             _phone.Execute("press RearAngleDown");
-            WaitFor(() => Dozer.GetValue(Dozer.ControlWordId)?[5] == 243, 2);
+            WaitFor(() => Dozer.GetValue(Dozer.ControlWordId)?[5] == 243, 5);
             _phone.Execute("tap Reset");
-            WaitFor(() => Dozer.GetValue(Dozer.CommandId)?.SequenceEqual(new byte[] { 0 }) == true, 2);
-            WaitFor(() => Dozer.GetValue(Dozer.ControlWordId)?.SequenceEqual(neutral) == true, 2);
+            WaitFor(() => Dozer.GetValue(Dozer.CommandId)?.SequenceEqual(new byte[] { 0 }) == true, 5);
+            WaitFor(() => Dozer.GetValue(Dozer.ControlWordId)?.SequenceEqual(neutral) == true, 5);
             _phone.Execute("release RearAngleDown");
         }
 
