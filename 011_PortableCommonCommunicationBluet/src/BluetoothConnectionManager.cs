@@ -204,7 +204,7 @@ namespace Portable.Common.Communication.Bluetooth
                 }
                 _falconDevice.Send(BluetoothDeviceConnection.GetDeviceIdPacket(deviceId.Value));
 
-                ConnectionStatus = ConnectedStatus();
+                ConnectionStatus = "Connected to " + device.Name;
                 BluetoothConnected?.Invoke(this, EventArgs.Empty);
 
                 if (await device.UpdateRssiAsync())
@@ -233,11 +233,6 @@ namespace Portable.Common.Communication.Bluetooth
                 await Task.Delay(50);
             }
             return _falconDevice.IsOpened;
-        }
-
-        private string ConnectedStatus()
-        {
-            return "Connected to " + Device.Name;
         }
 
         /// <summary>

@@ -5,15 +5,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Plugin.BLE;
+using Portable.Common.Communication.Bluetooth;
+using Portable.SolreRex.Common;
 
 namespace SimulatedDozer
 {
     public class BluetoothTransport
     {
         public const int MaxChunk = 20;
-        public static readonly Guid MldpService = Guid.Parse("00035b03-58e6-07dd-021a-08123a000300");
-        public static readonly Guid MldpData = Guid.Parse("00035b03-58e6-07dd-021a-08123a000301");
-        private static readonly byte[] LockSequence = { 0x00, 0x00, 0x00, 0x00, 0xFF, 0xFF, 0xFF, 0xFF };
+        public static readonly Guid MldpService = Guid.Parse(MldpSupport.MLDP_PRIVATE_SERVICE);
+        public static readonly Guid MldpData = Guid.Parse(MldpSupport.MLDP_DATA_CHARACTERISTIC);
 
         private readonly SimulatedDozer _dozer;
 
@@ -35,7 +36,7 @@ namespace SimulatedDozer
 
         private void OnWritten(Guid characteristic, byte[] data)
         {
-            if (characteristic != MldpData || data.Length > MaxChunk || data.SequenceEqual(LockSequence))
+            if (characteristic != MldpData || data.Length > MaxChunk || data.SequenceEqual(DeviceConstants.LockSequence))
             {
                 return;
             }

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Portable.SolreRex;
+using Portable.SolreRex.Parameters;
 using Portable.SolreRex.Serialize;
 
 namespace SimulatedDozer
@@ -16,7 +17,7 @@ namespace SimulatedDozer
         public const ushort CommandId = 1108;
         public const ushort ControlWordId = 1109;
         public const ushort FeedbackId = 3001;
-        public const ushort DeviceIdId = 0xEC7A;
+        public const ushort DeviceIdId = (ushort)ReservedParameters.PARAM_BLUETOOTH_DEVICE_ID;
 
         private static readonly ushort[] SettableIds = { PhoneNameId, CommandId, ControlWordId, DeviceIdId };
 

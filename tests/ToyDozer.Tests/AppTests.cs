@@ -48,12 +48,7 @@ namespace ToyDozer.Tests
 
         static void WaitFor(Func<bool> condition, int seconds = 20)
         {
-            var deadline = DateTime.Now.AddSeconds(seconds);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < deadline, "timed out");
-                Thread.Sleep(50);
-            }
+            Wait.For(condition, seconds);
         }
 
         string Show() { return _phone.Execute("show"); }

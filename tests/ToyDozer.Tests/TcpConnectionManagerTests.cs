@@ -20,12 +20,7 @@ namespace ToyDozer.Tests
     {
         static void WaitFor(Func<bool> condition)
         {
-            var deadline = DateTime.Now.AddSeconds(30);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < deadline, "timed out");
-                Thread.Sleep(50);
-            }
+            Wait.For(condition, 30);
         }
 
         static int FreePort()

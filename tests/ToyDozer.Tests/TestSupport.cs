@@ -36,6 +36,20 @@ namespace ToyDozer.Tests
         public bool IsUWP() { return false; }
     }
 
+    static class Wait
+    {
+        /// <summary>Polls the condition until it holds; fails the test after the given seconds.</summary>
+        public static void For(Func<bool> condition, int seconds)
+        {
+            var deadline = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                Xunit.Assert.True(DateTime.Now < deadline, "timed out");
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+    }
+
     static class Frames
     {
         /// <summary>Bitwise CRC-32 (reflected 0xEDB88320, seed 0xFFFFFFFF, no final xor).</summary>

@@ -29,8 +29,7 @@ namespace ToyDozerApp.Logics
 
             foreach (var container in _parameters.Containers)
             {
-                var sender = container;
-                sender.ParameterReadyToSend += (s, id) => Send(sender, id);
+                container.ParameterReadyToSend += (s, id) => Send(container, id);
             }
             _falconDevice.PacketReceived += FalconDevice_PacketReceived;
 
