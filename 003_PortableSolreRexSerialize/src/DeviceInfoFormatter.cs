@@ -30,8 +30,7 @@ namespace Portable.SolreRex.Serialize
         {
             // Every call replaces the packet, so any poll byte added before is discarded.
             Packet = new Packet(PacketType.DeviceInformation, MaxPacketSize);
-            // The address argument is not passed here, unlike the other formatters.
-            Packet.InitializeHeader();
+            Packet.InitializeHeader(address);
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace Portable.SolreRex.Serialize
         public const int SerialNumberOffset = UInt32Size * 2;
 
         /// <summary>
-        /// Byte Length of the serial number.  Minimum length, it should be expanded to fit if more exist
+        /// Byte Length of the serial number
         /// </summary>
         public const int SerialNumberLength = UInt32Size * 8;
 
@@ -109,9 +109,7 @@ namespace Portable.SolreRex.Serialize
             ConfirmPacketType(packet);
 
             var payload = packet.GetPayload();
-            // The length read is the larger of the remaining payload and 32, so the whole tail is
-            // returned, including any name bytes. A payload shorter than 40 bytes throws.
-            return Encoding.UTF8.GetString(payload.Array, payload.Offset + SerialNumberOffset, Math.Max(payload.Count - SerialNumberOffset, SerialNumberLength));
+            return Encoding.UTF8.GetString(payload.Array, payload.Offset + SerialNumberOffset, SerialNumberLength);
         }
 
         /// <summary>

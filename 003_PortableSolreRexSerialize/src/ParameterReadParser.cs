@@ -39,10 +39,8 @@ namespace Portable.SolreRex.Serialize
         {
             ConfirmPacketType(packet);
 
-            var proper = packet.GetCompletePortion();
-            // This reads from the complete portion rather than the payload, so offset 0 is
-            // measured from a different base than in GetParameterResults.
-            return BitConverter.ToUInt16(proper.Array, proper.Offset + FeatureOffset);
+            var payload = packet.GetPayload();
+            return BitConverter.ToUInt16(payload.Array, payload.Offset + FeatureOffset);
         }
 
         /// <summary>
@@ -56,8 +54,8 @@ namespace Portable.SolreRex.Serialize
         {
             ConfirmPacketType(packet);
 
-            var proper = packet.GetCompletePortion();
-            return proper.Array[proper.Offset + SupportOffset];
+            var payload = packet.GetPayload();
+            return payload.Array[payload.Offset + SupportOffset];
         }
 
         /// <summary>

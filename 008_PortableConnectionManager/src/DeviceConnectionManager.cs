@@ -77,7 +77,7 @@ namespace Portable.ConnectionManager
             // controllers that share a name or part number resolve to whichever comes first in the
             // list.
             return this.ConnectedDevices.FirstOrDefault(x => x.ControllerInformation.SerialNumber == deviceInfo.SerialNumber)
-                ?? this.ConnectedDevices.FirstOrDefault(x => x.ControllerInformation.DeviceName == deviceInfo.DeviceName)
+                ?? this.ConnectedDevices.FirstOrDefault(x => System.Collections.StructuralComparisons.StructuralEqualityComparer.Equals(x.ControllerInformation.DeviceName, deviceInfo.DeviceName))
                 ?? this.ConnectedDevices.FirstOrDefault(x => x.ControllerInformation.SoftwarePartNumber == deviceInfo.SoftwarePartNumber);
         }
     }

@@ -24,11 +24,10 @@ namespace Portable.SolreRex.Parameters
         }
 
         /// <summary>
-        /// Converts the unsigned field directly, so a signed negative minimum comes out as a very
-        /// large positive number.
+        /// A signed minimum is read back as its negative value.
         /// </summary>
         public decimal GetMinValue() {
-            return Convert.ToDecimal(MinValue) / ScaleFactor;
+            return (Signed ? Convert.ToDecimal((long)MinValue) : Convert.ToDecimal(MinValue)) / ScaleFactor;
         }
 
         public decimal GetMaxValue() {
@@ -84,9 +83,6 @@ namespace Portable.SolreRex.Parameters
             }
         }
 
-        /// <summary>
-        /// For a size of 8, MinValue stays at 0, even when the setting is signed.
-        /// </summary>
         private void SetMinValue(int size) {
             switch (size) {
                 case 1:
@@ -107,6 +103,13 @@ namespace Portable.SolreRex.Parameters
                 case 4:
                     if (Signed) {
                         MinValue = 18446744071562067968;
+                    } else {
+                        MinValue = 0;
+                    }
+                    break;
+                case 8:
+                    if (Signed) {
+                        MinValue = 9223372036854775808;
                     } else {
                         MinValue = 0;
                     }

@@ -121,8 +121,8 @@ namespace Android.App
             StandInSystem.StartActivity(type);
         }
 
-        /// <summary>The system answers the Bluetooth enable request itself: it switches Bluetooth on
-        /// and hands the result back to this activity.</summary>
+        /// <summary>The system answers the Bluetooth enable request itself: it switches Bluetooth on,
+        /// prints its answer and hands the result back to this activity.</summary>
         public void StartActivityForResult(Intent intent, int requestCode)
         {
             StandInSystem.Post(() =>
@@ -130,6 +130,8 @@ namespace Android.App
                 var result = intent.Action == BluetoothAdapter.ActionRequestEnable && BluetoothAdapter.DefaultAdapter.Enable()
                     ? Result.Ok
                     : Result.Canceled;
+                if (intent.Action == BluetoothAdapter.ActionRequestEnable)
+                    Console.WriteLine("[prompt] Turn on Bluetooth? " + (result == Result.Ok ? "allowed" : "denied"));
                 OnActivityResult(requestCode, result, null);
             });
         }

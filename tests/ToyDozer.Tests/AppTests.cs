@@ -136,6 +136,8 @@ namespace ToyDozer.Tests
             Assert.Equal((99.0, 99.0), (Ch(1), Ch(2)));
             _phone.Execute("drag Joystick 200 100"); // full right: a turn
             Assert.Equal((-99.0, 99.0), (Ch(1), Ch(2)));
+            _phone.Execute("drag Joystick 0 100"); // full left
+            Assert.Equal((99.0, -99.0), (Ch(1), Ch(2)));
             _phone.Execute("release Joystick");
             Assert.Equal((0.0, 0.0), (Ch(1), Ch(2)));
 
@@ -223,6 +225,8 @@ namespace ToyDozer.Tests
             WaitFor(() => Dozer.GetValue(Dozer.ControlWordId)?.SequenceEqual(neutral) == true, 5);
             _phone.Execute("drag Joystick 100 0");
             WaitFor(() => Dozer.GetValue(Dozer.ControlWordId)?.SequenceEqual(new byte[] { 128, 255, 255, 128, 128, 128, 128, 0 }) == true, 5);
+            _phone.Execute("drag Joystick 100 200"); // full back
+            WaitFor(() => Dozer.GetValue(Dozer.ControlWordId)?.SequenceEqual(new byte[] { 128, 1, 1, 128, 128, 128, 128, 0 }) == true, 5);
             _phone.Execute("release Joystick");
             _phone.Execute("press RearAngleDown");
             WaitFor(() => Dozer.GetValue(Dozer.ControlWordId)?[5] == 243, 5);

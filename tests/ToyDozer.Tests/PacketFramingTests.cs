@@ -32,7 +32,7 @@ namespace ToyDozer.Tests
             formatter.CreatePacket(7);
             formatter.SetPollSlaves(true);
             formatter.CompletePacket();
-            Assert.Equal(Frames.Frame(0x00, 0x02, 0x01), Bytes(formatter));
+            Assert.Equal(Frames.Frame(7, 0x02, 0x01), Bytes(formatter));
 
             formatter.CreatePacket(0);
             formatter.SetPollSlaves(DeviceConstants.SharedSlaveAddress);

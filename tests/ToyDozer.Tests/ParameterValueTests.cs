@@ -43,6 +43,23 @@ namespace ToyDozer.Tests
             Assert.Throws<OverflowException>(() => parameter.SetValue(655.36m));
         }
 
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        [InlineData(4)]
+        [InlineData(8)]
+        public void SignedParameterReachesTheNegativeLimitOfItsWidth(int size)
+        {
+            var descriptor = new NumericParameterDescriptor(ParameterType.Unsigned8Bit, 1, "n", true, size);
+            var parameter = new NumericParameter(descriptor);
+            var minimum = -(decimal)(1UL << (size * 8 - 1));
+            parameter.SetValue(minimum);
+            Assert.Null(descriptor.Validate(parameter));
+            parameter.SetValue(0m);
+            Assert.Null(descriptor.Validate(parameter));
+            Assert.Throws<OverflowException>(() => parameter.SetValue(minimum - 1));
+        }
+
         [Fact]
         public void StringParameterRoundTripsUtf8()
         {

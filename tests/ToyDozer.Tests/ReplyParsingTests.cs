@@ -71,7 +71,7 @@ namespace ToyDozer.Tests
             var full = Status(60);
             Assert.Equal(1234u, DeviceInfoUnpacker.GetSoftwarePartNumber(full));
             Assert.Equal(0x00020003u, DeviceInfoUnpacker.GetSoftwareVersion(full));
-            Assert.StartsWith("SN-0001\0", DeviceInfoUnpacker.GetSerialNumber(full));
+            Assert.Equal("SN-0001".PadRight(32, '\0'), DeviceInfoUnpacker.GetSerialNumber(full));
             Assert.Equal(7u, DeviceInfoUnpacker.GetHardwareRevision(full));
             Assert.Equal("Dozer\0", System.Text.Encoding.ASCII.GetString(DeviceInfoUnpacker.GetDeviceName(full), 0, 6));
 
@@ -84,10 +84,13 @@ namespace ToyDozer.Tests
         }
 
         [Fact]
-        public void ParameterReadParserStopsAtARecordThatDoesNotFit()
+        public void ParameterReadParserReadsTheFeatureAndStopsAtARecordThatDoesNotFit()
         {
             var stopped = -1;
-            var whole = ParameterReadParser.GetParameterResults(Receive(Frames.Frame(0, 0x06, 0xD1, 0x07, 0, 2, 0x41, 0x42, 0x54, 0x04, 2, 0)), ref stopped);
+            var reply = Receive(Frames.Frame(4, 0x06, 0xD1, 0x07, 0, 2, 0x41, 0x42, 0x54, 0x04, 2, 0));
+            Assert.Equal(2001, ParameterReadParser.GetRequestedFeature(reply));
+            Assert.Equal(0, ParameterReadParser.GetSupportResult(reply));
+            var whole = ParameterReadParser.GetParameterResults(reply, ref stopped);
             Assert.Equal(10, stopped);
             Assert.Equal(new ushort?[] { 2001, 1108 }, whole.Select(f => f.ParameterId));
             Assert.Equal(new byte[] { 0x41, 0x42 }, whole[0].Value);

@@ -63,6 +63,7 @@ namespace ToyDozer.Tests
                 Assert.IsAssignableFrom<SlaveDeviceConnection>(slave);
                 Assert.Same(slave, manager.GetDeviceConnection(new PelsalixController { SerialNumber = slave.ControllerInformation.SerialNumber }));
                 Assert.Same(master, manager.GetDeviceConnection(new PelsalixController { SerialNumber = master.ControllerInformation.SerialNumber }));
+                Assert.Same(slave, manager.GetDeviceConnection(new PelsalixController { DeviceName = (byte[])slave.ControllerInformation.DeviceName.Clone() }));
 
                 // The controller that could not be reached is tried again on the next pass.
                 using var late = new TcpTransport(new Dozer(0, 3001, 1, "DZ-0002", 1, "Late Dozer"), latePort);

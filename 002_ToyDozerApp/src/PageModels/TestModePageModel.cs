@@ -240,9 +240,8 @@ namespace ToyDozerApp.PageModels
 			get { return _xval; }
 			set
 			{
-				// The check compares the raw input to the stored negated value, so a repeated
-				// nonzero input is not skipped and recomputes powers anyway.
-				if (_xval == value)
+				// The check compares against the negated value that would be stored.
+				if (_xval == -1 * value)
 					return;
 				// Joystick axes are stored inverted before mixing.
 				_xval = -1 * value;
@@ -257,7 +256,7 @@ namespace ToyDozerApp.PageModels
 			get { return _yval; }
 			set
 			{
-				if (_yval == value)
+				if (_yval == -1 * value)
 					return;
 				_yval = -1 * value;
 				SetPowerValues();
