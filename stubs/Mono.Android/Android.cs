@@ -127,10 +127,11 @@ namespace Android.App
         {
             StandInSystem.Post(() =>
             {
-                var result = intent.Action == BluetoothAdapter.ActionRequestEnable && BluetoothAdapter.DefaultAdapter.Enable()
+                var enableRequest = intent.Action == BluetoothAdapter.ActionRequestEnable;
+                var result = enableRequest && BluetoothAdapter.DefaultAdapter.Enable()
                     ? Result.Ok
                     : Result.Canceled;
-                if (intent.Action == BluetoothAdapter.ActionRequestEnable)
+                if (enableRequest)
                     Console.WriteLine("[prompt] Turn on Bluetooth? " + (result == Result.Ok ? "allowed" : "denied"));
                 OnActivityResult(requestCode, result, null);
             });

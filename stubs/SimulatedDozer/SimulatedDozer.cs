@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Parameters;
 using Portable.SolreRex;
 using Portable.SolreRex.Parameters;
 using Portable.SolreRex.Serialize;
@@ -12,11 +13,11 @@ namespace SimulatedDozer
 {
     public class SimulatedDozer
     {
-        public const ushort NameId = 2001;
-        public const ushort PhoneNameId = 2002;
-        public const ushort CommandId = 1108;
-        public const ushort ControlWordId = 1109;
-        public const ushort FeedbackId = 3001;
+        public const ushort NameId = (ushort)ParameterId.BluetoothDeviceName;
+        public const ushort PhoneNameId = (ushort)ParameterId.ConnecteBluetoothDeviceName;
+        public const ushort CommandId = (ushort)ParameterId.CpCommand;
+        public const ushort ControlWordId = (ushort)ParameterId.CpControlWord;
+        public const ushort FeedbackId = (ushort)ParameterId.FbSystemFeedback;
         public const ushort DeviceIdId = (ushort)ReservedParameters.PARAM_BLUETOOTH_DEVICE_ID;
 
         private static readonly ushort[] SettableIds = { PhoneNameId, CommandId, ControlWordId, DeviceIdId };
