@@ -1,6 +1,7 @@
 // Stand-in for the dozer's Bluetooth LE module (part of the simulated dozer): a peripheral with
-// the MLDP service and data characteristic. It takes writes of up to 20 bytes, skips the raw lock
-// sequence, feeds whole packets to the dozer and notifies its replies in chunks of up to 20 bytes.
+// the MLDP service and data characteristic. It takes writes of up to 20 bytes; the raw lock sequence
+// that opens each connection starts the dozer's receiver afresh, and other writes are fed to the
+// dozer, whose replies it notifies in chunks of up to 20 bytes.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -36,8 +37,13 @@ namespace SimulatedDozer
 
         private void OnWritten(Guid characteristic, byte[] data)
         {
-            if (characteristic != MldpData || data.Length > MaxChunk || data.SequenceEqual(DeviceConstants.LockSequence))
+            if (characteristic != MldpData || data.Length > MaxChunk)
             {
+                return;
+            }
+            if (data.SequenceEqual(DeviceConstants.LockSequence))
+            {
+                _dozer.ResetReceiver();
                 return;
             }
             foreach (var reply in _dozer.Feed(data))

@@ -1,5 +1,6 @@
 // Stand-in for the dozer's controller (a device that no machine here has): it answers the packet
-// protocol from what it is sent, using the project's Packet and CRC code for framing.
+// protocol from what it is sent, using the project's Packet and CRC code for framing. A new
+// connection drops a partly received request.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -61,6 +62,15 @@ namespace SimulatedDozer
             {
                 byte[] value;
                 return _values.TryGetValue(id, out value) ? value : null;
+            }
+        }
+
+        /// <summary>Drops a partly received request, as when a new connection opens.</summary>
+        public void ResetReceiver()
+        {
+            lock (_lock)
+            {
+                _current = new ReceivedPacket();
             }
         }
 

@@ -275,8 +275,7 @@ namespace ToyDozer.Tests
             var parameters = (MasterParameterContainer)typeof(ToyDozerApp.Logics.ParameterExchange)
                 .GetField("_parameters", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(app.ParameterExchange);
             var names = parameters.Containers.OfType<IBluetoothNameParameters>().Single();
-            WaitFor(() => names.FalconBluetoothName == "Toy Dozer", 5);
-            Assert.False(names.RequestUpdate);
+            WaitFor(() => names.FalconBluetoothName == "Toy Dozer" && !names.RequestUpdate, 5);
         }
     }
 }
