@@ -26,15 +26,22 @@ namespace Portable.Common.Background
 
         public async void StartPolling()
         {
-            // Checked outside the lock, so two concurrent calls can both start a loop.
-            if (_keepGoing)
-            {
-                return; //poll already in progress
-            }
-
             lock (_threadLock)
             {
+                if (_keepGoing)
+                {
+                    return; //poll already in progress
+                }
+
                 _keepGoing = true;
+
+                // A loop told to stop that has not ended yet simply goes on.
+                if (!_stopped)
+                {
+                    return;
+                }
+
+                _stopped = false;
             }
 
             await Task.Run(() => Poll());
@@ -42,15 +49,28 @@ namespace Portable.Common.Background
 
         private async Task Poll()
         {
-            _stopped = false;
-
-            while (_keepGoing)
+            while (true)
             {
+                lock (_threadLock)
+                {
+                    if (!_keepGoing)
+                    {
+                        _stopped = true;
+                        return;
+                    }
+                }
+
                 _stopWatch.Restart();
 
                 // The returned bool is ignored; only StopPolling or StopPollingNoWait ends the
-                // loop.
-                PollMethod();
+                // loop. A run that throws does not end it either.
+                try
+                {
+                    PollMethod();
+                }
+                catch (Exception)
+                {
+                }
 
                 _stopWatch.Stop();
 
@@ -63,8 +83,6 @@ namespace Portable.Common.Background
                     await Task.Delay((int)sleepAmount);
                 }
             }
-
-            _stopped = true;
         }
 
         public void StopPolling()
