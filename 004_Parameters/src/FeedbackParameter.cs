@@ -104,10 +104,8 @@ namespace Parameters
 			value = new FeedbackInfo();
 			value.TS = BitConverter.ToUInt32(source, 0);
 			value.ErrorStatus = source [4];
-			// The Value setter already fires ValueUpdated, so listeners get two notifications for
-			// each new packet.
+			// The Value setter fires ValueUpdated.
 			Value = value;
-			EventsHelper.Fire(ValueUpdated, this, Descriptor.Id);
 		}
 	}
 }

@@ -72,19 +72,14 @@ namespace Parameters
 		}
 
 		/// <summary>
-		/// Notifies for TS on every update, but for the battery flags only while they are set, so a
-		/// flag clearing raises no change.
+		/// Notifies for TS and both battery flags on every update, so a flag clearing is seen too.
 		/// </summary>
 		private void _feedbackParameter_ValueUpdated (object sender, uint e)
 		{
 			if (_feedbackParameter.Value != null) {
 				FirePropertyChangedEvent ("TS");
-
-				if (DeadBattery)
-					FirePropertyChangedEvent ("DeadBattery");
-				
-				if (LowBattery)
-					FirePropertyChangedEvent ("LowBattery");
+				FirePropertyChangedEvent ("DeadBattery");
+				FirePropertyChangedEvent ("LowBattery");
 			}
 		}
 

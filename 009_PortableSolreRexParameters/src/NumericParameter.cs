@@ -55,49 +55,50 @@ namespace Portable.SolreRex.Parameters {
                 return;
             }
 
-            // The buffer is cleared first so bytes left over from a longer earlier value cannot
-            // leak into this one.
-            Array.Clear(sized, 0, sized.Length);
-            // Input longer than 8 bytes is cut to 8; shorter input leaves the upper bytes at zero.
-            Array.Copy(bytes, sized, Math.Min(bytes.Length, sized.Length));
-
-            object newValue = null;
-            // BitConverter uses the platform byte order, so the raw bytes are read in that order.
-            switch (descriptor.Size) {
-                case 1:
-                    if (descriptor.Signed) {
-                        newValue = (sbyte) sized[0];
-                    } else {
-                        newValue = sized[0];
-                    }
-                    break;
-                case 2:
-                    if (descriptor.Signed) {
-                        newValue = BitConverter.ToInt16(sized, 0);
-                    } else {
-                        newValue = BitConverter.ToUInt16(sized, 0);
-                    }
-                    break;
-                case 4:
-                    if (descriptor.Signed) {
-                        newValue = BitConverter.ToInt32(sized, 0);
-                    } else {
-                        newValue = BitConverter.ToUInt32(sized, 0);
-                    }
-                    break;
-                case 8:
-                    if (descriptor.Signed) {
-                        newValue = BitConverter.ToInt64(sized, 0);
-                    } else {
-                        newValue = BitConverter.ToUInt64(sized, 0);
-                    }
-                    break;
-                default:
-                    throw new InvalidOperationException("Unknown integer size");
-            }
-
-            // The value is parsed outside the lock; only the stored fields are swapped under it.
+            // The shared buffer is filled, parsed and the result stored under the lock, so two
+            // updates at once cannot mix their bytes.
             lock (_lock) {
+                // The buffer is cleared first so bytes left over from a longer earlier value cannot
+                // leak into this one.
+                Array.Clear(sized, 0, sized.Length);
+                // Input longer than 8 bytes is cut to 8; shorter input leaves the upper bytes at zero.
+                Array.Copy(bytes, sized, Math.Min(bytes.Length, sized.Length));
+
+                object newValue = null;
+                // BitConverter uses the platform byte order, so the raw bytes are read in that order.
+                switch (descriptor.Size) {
+                    case 1:
+                        if (descriptor.Signed) {
+                            newValue = (sbyte) sized[0];
+                        } else {
+                            newValue = sized[0];
+                        }
+                        break;
+                    case 2:
+                        if (descriptor.Signed) {
+                            newValue = BitConverter.ToInt16(sized, 0);
+                        } else {
+                            newValue = BitConverter.ToUInt16(sized, 0);
+                        }
+                        break;
+                    case 4:
+                        if (descriptor.Signed) {
+                            newValue = BitConverter.ToInt32(sized, 0);
+                        } else {
+                            newValue = BitConverter.ToUInt32(sized, 0);
+                        }
+                        break;
+                    case 8:
+                        if (descriptor.Signed) {
+                            newValue = BitConverter.ToInt64(sized, 0);
+                        } else {
+                            newValue = BitConverter.ToUInt64(sized, 0);
+                        }
+                        break;
+                    default:
+                        throw new InvalidOperationException("Unknown integer size");
+                }
+
                 // This keeps a reference to the caller's array, which is compared on the next
                 // Update.
                 _bytes = bytes;
@@ -123,14 +124,23 @@ namespace Portable.SolreRex.Parameters {
         /// </summary>
         public void SetValue(decimal newValue) {
             lock (_lock) {
+                var oldValue = _value;
+                var oldValueSigned = _valueSigned;
                 if (descriptor.Signed) {
                     _valueSigned = (long) (newValue*descriptor.ScaleFactor);
                 } else {
                     _value = (ulong) (newValue*descriptor.ScaleFactor);
                 }
                 // Run for its side effect of rebuilding _bytes. The Convert calls throw
-                // OverflowException when the value does not fit in Size.
-                GetSizedValue();
+                // OverflowException when the value does not fit in Size; the held value then
+                // stays as it was.
+                try {
+                    GetSizedValue();
+                } catch (OverflowException) {
+                    _value = oldValue;
+                    _valueSigned = oldValueSigned;
+                    throw;
+                }
             }
             
             SetPending = true;

@@ -54,10 +54,11 @@ namespace Portable.SolreRex.Parameters {
             if (_value != null && source.SequenceEqual(GetBytes())) {
                 return;
             }
-            // The Value setter already fires ValueUpdated and sets SetPending, so this Update also
-            // marks the value pending and fires the event twice.
+            // The Value setter fires ValueUpdated and sets SetPending; a received value keeps the
+            // pending state it had.
+            var pending = SetPending;
             Value = Encoding.UTF8.GetString(source, 0, source.Length);
-            EventsHelper.Fire(ValueUpdated, this, Descriptor.Id);
+            SetPending = pending;
         }
 
         public override void SetValue(byte[] bytes) {

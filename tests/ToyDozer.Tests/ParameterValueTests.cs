@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Threading.Tasks;
 using Parameters;
 using Portable.SolreRex.Parameters;
 using Xunit;
@@ -58,6 +59,21 @@ namespace ToyDozer.Tests
             parameter.SetValue(0m);
             Assert.Null(descriptor.Validate(parameter));
             Assert.Throws<OverflowException>(() => parameter.SetValue(minimum - 1));
+        }
+
+        [Fact]
+        public void ConcurrentUpdatesEachParseTheirOwnBytes()
+        {
+            var parameter = new NumericParameter(new NumericParameterDescriptor(ParameterType.Unsigned32Bit, 1, "n", false, 4));
+            var written = new[] { 0x01010101UL, 0x02020202UL, 0x03030303UL, 0x04040404UL };
+            Func<int, ulong[]> updates = first => Enumerable.Range(0, 200000).Select(i =>
+            {
+                parameter.Update(BitConverter.GetBytes((uint)written[first + i % 2]));
+                return (ulong)parameter.Value;
+            }).Where(v => !written.Contains(v)).ToArray();
+            var one = Task.Run(() => updates(0));
+            var other = Task.Run(() => updates(2));
+            Assert.Empty(one.Result.Concat(other.Result));
         }
 
         [Fact]
@@ -120,7 +136,9 @@ namespace ToyDozer.Tests
             Assert.False(feedback.LowBattery);
             Assert.Contains("DeadBattery", changed);
 
+            changed.Clear();
             parameter.Update(new byte[] { 2, 0, 0, 0, 1 << (int)ErrorFlags.LowBattery });
+            Assert.Contains("DeadBattery", changed); // a flag that clears is announced too
             Assert.False(feedback.DeadBattery);
             Assert.True(feedback.LowBattery);
             Assert.Equal(2u, feedback.TS);
