@@ -176,8 +176,9 @@ namespace Portable.Common.Communication
                 if (ConnectionStatusChanged != null)
                     ConnectionStatusChanged.Invoke(this,false);
             }
-            else
+            else if (LastReceived != _dateTime.MinValue)
             {
+                // Cleared only once a packet has arrived since the last timeout.
                 TimedOut = false;
             }
         }

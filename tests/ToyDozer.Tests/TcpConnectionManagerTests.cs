@@ -71,6 +71,11 @@ namespace ToyDozer.Tests
 
                 dozer.PoweredOn = false;
                 WaitFor(() => manager.ConnectedDevices.Count == 1);
+                // Opened again on the next pass, the silent dozer stays timed out.
+                WaitFor(() => master.IsOpened);
+                Thread.Sleep(300);
+                Assert.True(master.TimedOut);
+                Assert.True(slave.TimedOut);
                 Assert.Equal(3001u, manager.ConnectedDevices.Single().ControllerInformation.SoftwarePartNumber);
                 lock (updates) Assert.Equal(1, updates.Last());
             }

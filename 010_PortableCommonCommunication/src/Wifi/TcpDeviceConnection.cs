@@ -312,8 +312,12 @@ namespace Portable.Common.Communication.Wifi
                 }
             }
 
-            // Reached only when no timeout fired, so TimedOut clears on every healthy poll.
-            TimedOut = false;
+            // Reached only when no timeout fired; TimedOut clears once a packet has arrived since
+            // the last timeout.
+            if (_lastReceived != _dateTime.MinValue)
+            {
+                TimedOut = false;
+            }
 
             if (_socket.Available == 0)
             {

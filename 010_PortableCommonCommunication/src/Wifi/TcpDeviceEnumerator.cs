@@ -106,15 +106,13 @@ namespace Portable.Common.Communication.Wifi
             {
                 _logger.Debug("Creating slave connection instance");
                 var slaveDevice = masterDevice.CreateSlaveConnection(e.ReceivedPacket.Packet.SourceAddress);
-                // Matches by address across all connected devices, so an existing slave is reused
-                // rather than registered again.
-                var device2 = ConnectedDevices.FirstOrDefault(d => (byte)d.Address == (byte)slaveDevice.Address);
+                // Matches by address across the connected slaves, so an existing slave is reused
+                // rather than registered again; a master at that address is not a match.
+                var device2 = ConnectedDevices.OfType<SlaveDeviceConnection>().FirstOrDefault(d => (byte)d.Address == (byte)slaveDevice.Address);
 
                 if (device2 != null)
                 {
                     _logger.Debug("Slave device already exists.");
-                    // If the match is not a SlaveDeviceConnection this cast yields null and the
-                    // ReceivePacket call below fails.
                     slaveDevice = device2 as SlaveDeviceConnection;
                 }
                 else
