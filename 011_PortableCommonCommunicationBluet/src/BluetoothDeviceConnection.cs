@@ -90,7 +90,7 @@ namespace Portable.Common.Communication.Bluetooth
             _txRxPoller.PollMethod = TxRxTask;
 
             _proccesPacketPoller = proccesPacketPoller;
-            // Receive processing starts polling at construction and keeps running; only the
+            // Receive processing starts polling at construction and runs until Dispose; only the
             // transmit poller is started and stopped with the connection.
             _proccesPacketPoller.PollMethod = ProcessRxData;
             _proccesPacketPoller.StartPolling();
@@ -376,12 +376,16 @@ namespace Portable.Common.Communication.Bluetooth
                 Task.Delay(INITIAL_DELAY).Wait();
                 characteristic.ValueUpdated += _characteristic_ValueUpdated;
                 await characteristic.StartUpdatesAsync();
+                // The lock sequence is set before the poller starts, so its first write sends it.
+                LockBus();
                 _txRxPoller.StartPolling();
 
-                LockBus();
                 // The device info request is queued directly, bypassing Send, because IsOpened
                 // stays false until its response arrives.
-                _txQueue.Enqueue(GetDeviceInfoRequestPacket());
+                lock (_txLock)
+                {
+                    _txQueue.Enqueue(GetDeviceInfoRequestPacket());
+                }
             }
             catch (Exception e)
             {
@@ -447,13 +451,16 @@ namespace Portable.Common.Communication.Bluetooth
         /// </summary>
         public void SetRxData(byte[] data, int size)
         {
-            if (size < 0 || size > _rxData.Length - _rxDataIndex)
+            lock (_rxLock)
             {
-                log.WarnFormat("SetRxData ignored - receive buffer full. len {0} buffered {1}", size, _rxDataIndex);
-                return;
+                if (size < 0 || size > _rxData.Length - _rxDataIndex)
+                {
+                    log.WarnFormat("SetRxData ignored - receive buffer full. len {0} buffered {1}", size, _rxDataIndex);
+                    return;
+                }
+                Array.Copy(data, 0, _rxData, _rxDataIndex, size);
+                _rxDataIndex += size;
             }
-            Array.Copy(data, 0, _rxData, _rxDataIndex, size);
-            _rxDataIndex += size;
         }
 
         private void TimeoutCheck()
@@ -599,9 +606,10 @@ namespace Portable.Common.Communication.Bluetooth
             catch (Exception e)
             {
                 log.ErrorFormat("Error Writing Bluetooth Characteristic!", e.Message);
-                // A failed write drops all queued packets, but the in-flight flags are left
-                // unchanged.
+                // A failed write drops all queued packets; no reply will come for the packet in
+                // flight, so the next one may be sent.
                 ClearQueue();
+                _PacketTxRxInProgress = false;
             }
             finally
             {
@@ -639,6 +647,7 @@ namespace Portable.Common.Communication.Bluetooth
         {
             log.InfoFormat("Disposing Bluetooth Device Connection");
             await CloseAsync();
+            _proccesPacketPoller.StopPollingNoWait();
         }
 
 

@@ -218,6 +218,23 @@ namespace ToyDozer.Tests
         public void DrivingSendsTheControlWordToTheDozer()
         {
             Connect();
+            // The write of a whole packet fails once; the packets after it still go out.
+            var radio = _phone.Radio.Peripheral;
+            var transport = radio.Written;
+            var failed = 0;
+            radio.Written = (characteristic, data) =>
+            {
+                if (data.Length < 20 && data[0] == 'C' && Interlocked.Exchange(ref failed, 1) == 0) throw new IOException("write failed");
+                transport(characteristic, data);
+            };
+            try
+            {
+                WaitFor(() => failed == 1, 5);
+            }
+            finally
+            {
+                radio.Written = transport;
+            }
             var neutral = new byte[] { 128, 128, 128, 128, 128, 128, 128, 0 };
             _phone.Execute("press BucketUp");
             WaitFor(() => Dozer.GetValue(Dozer.ControlWordId)?.SequenceEqual(new byte[] { 128, 128, 128, 13, 128, 128, 128, 0 }) == true, 5);
