@@ -18,7 +18,7 @@ namespace ToyDozerHost
 {
     public class Phone
     {
-        public const string Help = "show | tap ID | press ID | release ID | drag ID X Y | pick TEXT | battery BITS|low|dead|clear | dozer [off|on] | quit";
+        public const string Help = "show | tap ID | press ID | release ID | cancel ID | drag ID X Y | pick TEXT | battery BITS|low|dead|clear | dozer [off|on] | quit";
 
         private readonly Dictionary<VisualElement, Point> _touches = new Dictionary<VisualElement, Point>();
 
@@ -72,6 +72,8 @@ namespace ToyDozerHost
                     return Touch(args[0], MotionEventActions.Down, null);
                 case "release":
                     return Touch(args[0], MotionEventActions.Up, null);
+                case "cancel":
+                    return Touch(args[0], MotionEventActions.Cancel, null);
                 case "drag":
                     var point = new Point(double.Parse(args[1]), double.Parse(args[2]));
                     if (!_touches.ContainsKey(Find(args[0])))
@@ -179,7 +181,7 @@ namespace ToyDozerHost
             }
             var p = point ?? new Point(element.Width / 2, element.Height / 2);
             _touches[element] = p;
-            if (action == MotionEventActions.Up)
+            if (action == MotionEventActions.Up || action == MotionEventActions.Cancel)
             {
                 _touches.Remove(element);
             }

@@ -129,6 +129,9 @@ namespace ToyDozer.Tests
                 _phone.Execute("release " + button);
                 Assert.Equal(0, Ch(channel));
             }
+            _phone.Execute("press BucketUp");
+            _phone.Execute("cancel BucketUp"); // a parent took the gesture
+            Assert.Equal(0, Ch(3));
 
             _phone.Execute("drag Joystick 110 90"); // inside the dead band
             Assert.Equal((0.0, 0.0), (Ch(1), Ch(2)));
@@ -139,6 +142,9 @@ namespace ToyDozer.Tests
             _phone.Execute("drag Joystick 0 100"); // full left
             Assert.Equal((99.0, -99.0), (Ch(1), Ch(2)));
             _phone.Execute("release Joystick");
+            Assert.Equal((0.0, 0.0), (Ch(1), Ch(2)));
+            _phone.Execute("drag Joystick 100 0");
+            _phone.Execute("cancel Joystick");
             Assert.Equal((0.0, 0.0), (Ch(1), Ch(2)));
 
             _phone.Execute("tap Bluetooth");

@@ -12,7 +12,7 @@ namespace ToyDozerApp.Droid.Renderers
     {
         /// <summary>
         /// Reports presses from the intercept pass, so Down and Up are seen even when a child would
-        /// consume them.
+        /// consume them. A cancelled gesture counts as a release.
         /// </summary>
         public override bool OnInterceptTouchEvent(MotionEvent e)
         {
@@ -23,6 +23,7 @@ namespace ToyDozerApp.Droid.Renderers
                     button.OnPressed();
                     break;
                 case MotionEventActions.Up:
+                case MotionEventActions.Cancel:
                     button.OnReleased();
                     break;
             }

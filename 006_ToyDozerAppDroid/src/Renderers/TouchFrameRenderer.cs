@@ -39,12 +39,12 @@ namespace ToyDozerApp.Droid.Renderers
             if (_frame != null)
             {
                 // Action is compared unmasked, so secondary-finger PointerDown/PointerUp events
-                // match none of these branches.
+                // match none of these branches. A cancelled gesture counts as a release.
                 if (e.Event.Action == MotionEventActions.Down)
                 {
                     _frame.OnPressed(new ToyDozerApp.Controls.TouchEventArgs(coords.X, coords.Y));
                 }
-                else if (e.Event.Action == MotionEventActions.Up)
+                else if (e.Event.Action == MotionEventActions.Up || e.Event.Action == MotionEventActions.Cancel)
                 {
                     _frame.OnReleased(new ToyDozerApp.Controls.TouchEventArgs(coords.X, coords.Y));
                 }
