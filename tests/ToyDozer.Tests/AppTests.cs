@@ -34,7 +34,7 @@ namespace ToyDozer.Tests
         }
     }
 
-    /// <summary>Jobs 6 to 11: start, touch, scan and connect, drive, battery, names.</summary>
+    /// <summary>The app: start, touch, scan and connect, drive, battery, names.</summary>
     public class AppTests : IClassFixture<PhoneFixture>
     {
         private readonly PhoneFixture _fixture;

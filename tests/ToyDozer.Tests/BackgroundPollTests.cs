@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ToyDozer.Tests
 {
-    /// <summary>Job 4: a poller runs its method at about its interval until stopped.</summary>
+    /// <summary>A poller runs its method at about its interval until stopped.</summary>
     public class BackgroundPollTests
     {
         [Fact]

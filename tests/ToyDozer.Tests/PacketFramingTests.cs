@@ -10,7 +10,7 @@ using Xunit;
 
 namespace ToyDozer.Tests
 {
-    /// <summary>Job 1: the formatters frame requests as the packet format says.</summary>
+    /// <summary>The formatters frame requests as the packet format says.</summary>
     public class PacketFramingTests
     {
         static byte[] Bytes(PacketFormatter formatter)

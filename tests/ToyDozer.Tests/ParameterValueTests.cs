@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ToyDozer.Tests
 {
-    /// <summary>Job 3: parameter values, and the containers that send and read them.</summary>
+    /// <summary>Parameter values, and the containers that send and read them.</summary>
     public class ParameterValueTests
     {
         [Theory]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace ToyDozer.Tests
 {
-    /// <summary>Job 2: received bytes become packets, and replies are read from them.</summary>
+    /// <summary>Received bytes become packets, and replies are read from them.</summary>
     public class ReplyParsingTests
     {
         static Packet Receive(byte[] bytes)

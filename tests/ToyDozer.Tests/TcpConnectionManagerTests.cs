@@ -15,7 +15,7 @@ using Dozer = SimulatedDozer.SimulatedDozer;
 
 namespace ToyDozer.Tests
 {
-    /// <summary>Job 5: the Wi-Fi connection manager finds, tracks and drops TCP controllers.</summary>
+    /// <summary>The Wi-Fi connection manager finds, tracks and drops TCP controllers.</summary>
     public class TcpConnectionManagerTests
     {
         static void WaitFor(Func<bool> condition)
