@@ -493,9 +493,9 @@ namespace Portable.Common.Communication.Bluetooth
 
                 if (_currentPacket == null)
                 {
-                    // At the start of a packet, the first buffered byte must be 67; otherwise
-                    // everything buffered is discarded.
-                    if (_rxData[0] != 67)
+                    // At the start of a packet, the first buffered byte must be the version 2 packet
+                    // id; otherwise everything buffered is discarded.
+                    if (_rxData[0] != DeviceConstants.PacketId0Version2)
                     {
                         log.DebugFormat("ProcessRxData ignore - not start of packet byte", _rxDataIndex, BitConverter.ToString(_rxData));
                         _rxDataIndex = 0;
@@ -620,7 +620,7 @@ namespace Portable.Common.Communication.Bluetooth
         public static Packet GetDeviceInfoRequestPacket()
         {
             var pktFormatter = new DeviceInfoFormatter();
-            pktFormatter.CreatePacket(0);
+            pktFormatter.CreatePacket(DeviceConstants.MasterNodeAddress);
             pktFormatter.SetPollSlaves(false);
             pktFormatter.CompletePacket();
 
@@ -630,10 +630,10 @@ namespace Portable.Common.Communication.Bluetooth
         public static Packet GetDeviceIdPacket(ulong deviceId)
         {
             var pktFormatter = new ParameterSetFormatter();
-            pktFormatter.CreatePacket(0);
-            // Stores the 64-bit id under parameter 60538 in the byte order BitConverter uses on
-            // this platform.
-            pktFormatter.Add(60538, BitConverter.GetBytes(deviceId));
+            pktFormatter.CreatePacket(DeviceConstants.MasterNodeAddress);
+            // Stores the 64-bit id under the reserved Bluetooth device id parameter in the byte
+            // order BitConverter uses on this platform.
+            pktFormatter.Add((ushort)ReservedParameters.PARAM_BLUETOOTH_DEVICE_ID, BitConverter.GetBytes(deviceId));
             pktFormatter.CompletePacket();
 
             return pktFormatter.Packet;

@@ -54,28 +54,28 @@ namespace Portable.SolreRex.Parameters
             switch (size) {
                 case 1:
                     if (Signed) {
-                        MaxValue = 127;
+                        MaxValue = (ulong)sbyte.MaxValue;
                     } else {
-                        MaxValue = 255;
+                        MaxValue = byte.MaxValue;
                     }
                     break;
                 case 2:
                     if (Signed) {
-                        MaxValue = 32767;
+                        MaxValue = (ulong)short.MaxValue;
                     } else {
-                        MaxValue = 65535;
+                        MaxValue = ushort.MaxValue;
                     }
                     break;
                 case 4:
                     if (Signed) {
-                        MaxValue = 2147483647;
+                        MaxValue = int.MaxValue;
                     } else {
-                        MaxValue = 4294967295;
+                        MaxValue = uint.MaxValue;
                     }
                     break;
                 case 8:
                     if (Signed) {
-                        MaxValue = 9223372036854775807;
+                        MaxValue = long.MaxValue;
                     } else {
                         MaxValue = ulong.MaxValue;
                     }
@@ -88,28 +88,28 @@ namespace Portable.SolreRex.Parameters
                 case 1:
                     if (Signed) {
                         // This is -128 reinterpreted as a ulong.
-                        MinValue = 18446744073709551488;
+                        MinValue = unchecked((ulong)sbyte.MinValue);
                     } else {
                         MinValue = 0;
                     }
                     break;
                 case 2:
                     if (Signed) {
-                        MinValue = 18446744073709518848;
+                        MinValue = unchecked((ulong)short.MinValue);
                     } else {
                         MinValue = 0;
                     }
                     break;
                 case 4:
                     if (Signed) {
-                        MinValue = 18446744071562067968;
+                        MinValue = unchecked((ulong)int.MinValue);
                     } else {
                         MinValue = 0;
                     }
                     break;
                 case 8:
                     if (Signed) {
-                        MinValue = 9223372036854775808;
+                        MinValue = unchecked((ulong)long.MinValue);
                     } else {
                         MinValue = 0;
                     }
