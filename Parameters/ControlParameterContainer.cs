@@ -44,13 +44,11 @@ namespace Parameters
 		private ulong Scale(double normalizedValue, long midPoint, long range)
 		{
 			long scaledValueSigned = 0;
-			double tmpValue = 0;
 
 			normalizedValue = Math.Max(-NORMALIZED_OUTPUT_RANGE, normalizedValue);
 			normalizedValue = Math.Min(NORMALIZED_OUTPUT_RANGE, normalizedValue);
 
-			tmpValue = Math.Round((range*normalizedValue) / NORMALIZED_OUTPUT_RANGE);
-			scaledValueSigned = midPoint + (long) tmpValue;
+			scaledValueSigned = midPoint + (long) Math.Round((range*normalizedValue) / NORMALIZED_OUTPUT_RANGE);
 			scaledValueSigned = Math.Max(0, scaledValueSigned);
 			scaledValueSigned = Math.Min(midPoint + range - 1, scaledValueSigned);
 			return (ulong) scaledValueSigned;

@@ -24,11 +24,6 @@ namespace Parameters
 		private static IEnumerable<IParameterContainer> GetBluetoothNameContainers(IFormsDevice device,
 			IBluetoothConnectionManager bluetoothConnectionManager)
 		{
-			// This descriptor is built and then dropped, so it has no effect.
-			new StringParameterDescriptor(
-				(uint)ParameterId.BluetoothDeviceName,
-				"Controller Bluetooth");
-
 			var result = new List<IBluetoothNameParameters>();
 			// The first parameter holds the remote device's name and the second the local one; the
 			// IDs are 2001 and 2002.

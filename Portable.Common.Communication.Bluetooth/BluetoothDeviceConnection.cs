@@ -549,7 +549,7 @@ namespace Portable.Common.Communication.Bluetooth
             {
                 log.InfoFormat("Device info packet received {0}", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
                 ControllerInformation.SlaveAddress = Address;
-                ControllerInformation.SerialNumber = DeviceInfoUnpacker.GetSerialNumber(packet.Packet); ;
+                ControllerInformation.SerialNumber = DeviceInfoUnpacker.GetSerialNumber(packet.Packet);
                 ControllerInformation.SoftwarePartNumber = DeviceInfoUnpacker.GetSoftwarePartNumber(packet.Packet);
                 ControllerInformation.SoftwareVersion = DeviceInfoUnpacker.GetSoftwareVersion(packet.Packet);
 

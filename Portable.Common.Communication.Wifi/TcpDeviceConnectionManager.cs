@@ -30,7 +30,7 @@ namespace Portable.Common.Communication.Wifi
             _enumerator = new TcpDeviceEnumerator(logProvider, socketFactory, expectedDevicesInfo, backgroundPollFactory);
 
             // Hook up to it's ConnectedDevicesUpdated event so we can react to the connected device list being changed
-            _enumerator.ConnectedDevicesUpdated += new EventHandler<IList<IDeviceConnection>>(_enumerator_ConnectedDevicesUpdated);
+            _enumerator.ConnectedDevicesUpdated += _enumerator_ConnectedDevicesUpdated;
 
             // Polling starts in the constructor, so Start is needed only after Stop.
             _poller.StartPolling();

@@ -35,13 +35,13 @@ namespace Portable.Common.Communication.Wifi
             _socketFactory = socketFactory;
 
             _expectedDevices = new List<TcpDeviceConnection>();
-            foreach (TcpDeviceConnectionInfo expectedDevices in expectedDevicesInfo)
+            foreach (TcpDeviceConnectionInfo expectedDeviceInfo in expectedDevicesInfo)
             {
-                if (expectedDevices?.Address != null)
+                if (expectedDeviceInfo?.Address != null)
                 {
                     // Each expected device gets its own poller and a fixed 5 second receive
                     // timeout.
-                    TcpDeviceConnection expectedDevice = new TcpDeviceConnection(logProvider, socketFactory.GetTcpSocket(), backgroundPollFactory.GetNewBackgroundPoll(1), expectedDevices.Address, expectedDevices.Port, new TimeSpan(0, 0, 5), new DateTimeWrapper());
+                    TcpDeviceConnection expectedDevice = new TcpDeviceConnection(logProvider, socketFactory.GetTcpSocket(), backgroundPollFactory.GetNewBackgroundPoll(1), expectedDeviceInfo.Address, expectedDeviceInfo.Port, new TimeSpan(0, 0, 5), new DateTimeWrapper());
                     expectedDevice.ConnectionStatusChanged += ExpectedDevice_ConnectionStatusChanged;
                     expectedDevice.UnroutedPacketReceived += ExpectedDevice_UnroutedPacketReceived;
                     _expectedDevices.Add(expectedDevice);
@@ -108,12 +108,12 @@ namespace Portable.Common.Communication.Wifi
                 var slaveDevice = masterDevice.CreateSlaveConnection(e.ReceivedPacket.Packet.SourceAddress);
                 // Matches by address across the connected slaves, so an existing slave is reused
                 // rather than registered again; a master at that address is not a match.
-                var device2 = ConnectedDevices.OfType<SlaveDeviceConnection>().FirstOrDefault(d => (byte)d.Address == (byte)slaveDevice.Address);
+                var existingSlave = ConnectedDevices.OfType<SlaveDeviceConnection>().FirstOrDefault(d => d.Address == slaveDevice.Address);
 
-                if (device2 != null)
+                if (existingSlave != null)
                 {
                     _logger.Debug("Slave device already exists.");
-                    slaveDevice = device2 as SlaveDeviceConnection;
+                    slaveDevice = existingSlave;
                 }
                 else
                 {
@@ -138,8 +138,7 @@ namespace Portable.Common.Communication.Wifi
         public bool StartEnumeration()
         {
             //Open the port if it is not open and send the Device Info Request packet.
-            bool result = LocateConnectedDevices();
-            return result;
+            return LocateConnectedDevices();
         }
 
         /// <summary>
@@ -197,7 +196,7 @@ namespace Portable.Common.Communication.Wifi
             // send request device info packet
             Packet requestDeviceInfoPacket = new Packet(PacketType.DeviceInformation);
             requestDeviceInfoPacket.InitializeHeader();
-            requestDeviceInfoPacket.Append((byte)DeviceConstants.SharedSlaveAddress);
+            requestDeviceInfoPacket.Append(DeviceConstants.SharedSlaveAddress);
             requestDeviceInfoPacket.UpdateLength();
 
             ArraySegment<byte> segment = requestDeviceInfoPacket.GetCompletePortion();

@@ -35,12 +35,10 @@ namespace Portable.SolreRex.Parameters {
         }
 
         public override string GetValueString() {
-            var scale = (decimal) ((NumericParameterDescriptor) Descriptor).ScaleFactor;
-            if (scale == 0) {
+            if (descriptor.ScaleFactor == 0) {
                 return string.Empty;
             }
-            var value = GetDecimalValue();
-            return $"{value}";
+            return $"{GetDecimalValue()}";
         }
 
         /// <summary>
