@@ -42,10 +42,10 @@ namespace Portable.ConnectionManager
                 = new TcpDeviceConnectionManager(logProvider, socketFactory, expectedDevices, backgroundPollFactory);
 
             // Every change reported by the TCP manager is merged into the shared list here.
-            this.tcpDeviceConnectionManager.ConnectedDevicesUpdated += DeviceConnectionManager_ConnectedDevicesUpdated;
+            this.tcpDeviceConnectionManager.ConnectedDevicesUpdated += TcpDeviceConnectionManager_ConnectedDevicesUpdated;
         }
 
-        private void DeviceConnectionManager_ConnectedDevicesUpdated(object sender, IList<IDeviceConnection> connectedDevices)
+        private void TcpDeviceConnectionManager_ConnectedDevicesUpdated(object sender, IList<IDeviceConnection> connectedDevices)
         {
             // Adds only connections not already held, so subscribers keep receiving the same
             // connection objects across updates.
